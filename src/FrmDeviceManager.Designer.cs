@@ -44,7 +44,7 @@ namespace Device_Manager
             this.dgvETH = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvNetMode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvIP = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgvModify = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvModify = new System.Windows.Forms.DataGridViewButtonColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDeviceInfo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pblogo)).BeginInit();
             this.SuspendLayout();
@@ -194,6 +194,6 @@ namespace Device_Manager
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvETH;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvNetMode;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvIP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgvModify;
+        private System.Windows.Forms.DataGridViewButtonColumn dgvModify;
     }
 }

@@ -134,9 +134,7 @@ namespace Device_Manager
                             // IP Address
                             dgvDeviceInfo.Rows[j].Cells[5].Value = DevInfo.strIPAddr;
 
-                            // The Modify column is a text box column, so the cell is swapped for a
-                            // button cell on each refresh.
-                            dgvDeviceInfo.Rows[j].Cells[6] = new DataGridViewButtonCell();
+                            // The Modify column is a button column.
                             dgvDeviceInfo.Rows[j].Cells[6].Value = "Setting";
 
                             bAlreadyExist = true;
@@ -185,7 +183,6 @@ namespace Device_Manager
                     // IP Address
                     dgvRow.Cells[5].Value = DevInfo.strIPAddr;
 
-                    dgvRow.Cells[6] = new DataGridViewButtonCell();
                     dgvRow.Cells[6].Value = "Setting";
 
                     if (InvokeRequired)
