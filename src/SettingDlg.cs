@@ -532,8 +532,8 @@ namespace Device_Manager
             // Calbration Data削除
             int iIndex = m_lsEEPROM.FindIndex(x => x.Contains("[Cal Data]"));
             // Removes the header, the count and the iCalCount "Data n" lines counted at the last
-            // read; every other line is kept and the new calibration section is appended at the
-            // end.
+            // read or written by the last Save; every other line is kept and the new calibration
+            // section is appended at the end.
             if (iIndex != -1) m_lsEEPROM.RemoveAt(iIndex);
 
             iIndex = m_lsEEPROM.FindIndex(x => x.Contains("PointCount"));
@@ -555,10 +555,10 @@ namespace Device_Manager
             int iCount = 0;
             for (int i = 0; i < gvCalData.Rows.Count; i++)
             {
-                // Rows with any empty cell are skipped, including the grid's new-row placeholder.
-                // The point number comes from the first cell as typed, and PointCount is the
-                // number of rows actually written.
-                if (gvCalData.Rows[i].Cells[0].Value != null && gvCalData.Rows[i].Cells[1].Value != null && gvCalData.Rows[i].Cells[2].Value != null)
+                // Rows with any empty cell, cleared or blanked, are skipped, including the grid's
+                // new-row placeholder. The point number comes from the first cell as typed, and
+                // PointCount is the number of rows actually written.
+                if (Convert.ToString(gvCalData.Rows[i].Cells[0].Value) != "" && Convert.ToString(gvCalData.Rows[i].Cells[1].Value) != "" && Convert.ToString(gvCalData.Rows[i].Cells[2].Value) != "")
                 {
                     double sValue = Double.Parse(gvCalData.Rows[i].Cells[1].Value.ToString());
                     // The wavelength is stored back in tenths: 532.1 is written as 5321.
@@ -574,10 +574,11 @@ namespace Device_Manager
 
             
             m_lsEEPROM.Clear();
-            // m_lsEEPROM is rebuilt from the new text so a following Save removes this section
-            // again.
+            // m_lsEEPROM is rebuilt from the new text, and iCalCount set to the points written,
+            // so a following Save removes this section again.
             string[] strTemp2 = strSettingInfo.Split('\n');
             for (int i = 0; i < strTemp2.Length; i++) m_lsEEPROM.Add(strTemp2[i]);
+            iCalCount = iCount;
 
             // strEEPROM is replaced even if the write below fails; the text box and the main
             // window's copy are updated only on success.
