@@ -18,18 +18,25 @@ public class Bench : IDisposable
 {
     public const string UsbEth = "Model=SPX\nSerial=S1\nCOM=COM3\nETH=1\nNetMode=0\nIPInfo=127.0.0.21 255.0.0.0 127.0.0.1\nStaticIPInfo=127.0.0.50 255.0.0.0 127.0.0.1\nMAC=00:11:22:33:44:55\n";
     public const string EthStatic = "Model=SPX\nSerial=S2\nETH=1\nNetMode=1\nIPInfo=127.0.0.22 255.0.0.0 127.0.0.1\nStaticIPInfo=127.0.0.30 255.0.0.0 127.0.0.1\nMAC=00:11:22:33:44:66\n";
+    public const string UsbStatic = "Model=SPX\nSerial=S5\nCOM=COM5\nETH=1\nNetMode=1\nIPInfo=127.0.0.23 255.0.0.0 127.0.0.1\nStaticIPInfo=127.0.0.31 255.0.0.0 127.0.0.1\nMAC=00:11:22:33:44:77\n";
     public const string Cal = "[Device]\nPixels=2048\n[Cal Data]\nPointCount=2\nData 1=5321;100\nData 2=6000;200\n";
 
     public readonly string Folder = Path.Combine(Path.GetTempPath(), "ksplib-" + Guid.NewGuid().ToString("N"));
     public readonly List<string> Messages = new List<string>();
     public DialogResult Answer = DialogResult.OK;
-    public Action<SettingDlg> OnDialog = dlg => dlg.Close();
+    public Action<SettingDlg> OnDialog = dlg => { };
     public FrmDeviceManager Main;
 
     private readonly HashSet<Form> m_Seen = new HashSet<Form>();
     private readonly Thread m_User;
     private volatile bool m_bStop;
     private Exception m_Failure;
+
+    // Each main window's scan worker holds a pool thread, asleep, for up to 10 s after its test.
+    static Bench()
+    {
+        ThreadPool.SetMinThreads(32, 32);
+    }
 
     public Bench()
     {
@@ -76,12 +83,19 @@ public class Bench : IDisposable
         return null;
     }
 
-    /// <summary>Clicks Setting in row iRow as a user would; OnDialog gets the dialog if one opens.</summary>
+    /// <summary>Clicks Setting in row iRow as a user would; OnDialog gets the dialog if one opens, which is closed after it.</summary>
     public void Setting(int iRow)
     {
         typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(Main.dgvDeviceInfo, new object[] { new DataGridViewCellEventArgs(6, iRow) });
         if (m_Failure != null) throw m_Failure;
+    }
+
+    /// <summary>The calibration points that the dialog shows: number, wavelength and pixel.</summary>
+    public static string Points(SettingDlg dlg)
+    {
+        return String.Join(" ", Find<DataGridView>(dlg, "gvCalData").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+            .SelectMany(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
     }
 
     public static T Find<T>(Form form, string strName) where T : Control
@@ -106,7 +120,8 @@ public class Bench : IDisposable
                     form.BeginInvoke(new MethodInvoker(delegate
                     {
                         try { OnDialog(dlg); }
-                        catch (Exception e) { m_Failure = e; dlg.Close(); }
+                        catch (Exception e) { m_Failure = e; }
+                        dlg.Close();
                     }));
                     continue;
                 }

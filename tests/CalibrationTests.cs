@@ -25,14 +25,13 @@ public class CalibrationTests : Bench
         gv.EndEdit();
     }
 
-    // Opens the dialog, edits the points, presses Save iSaves times and closes.
+    // Opens the dialog, edits the points and presses Save iSaves times.
     private void Save(Action<SettingDlg> Edit, int iSaves = 1)
     {
         OnDialog = dlg =>
         {
             Edit(dlg);
             for (int i = 0; i < iSaves; i++) Find<Button>(dlg, "btnCalSave").PerformClick();
-            dlg.Close();
         };
         Setting(0);
         m_strSaved = Read("a", ".eeprom");
@@ -64,5 +63,20 @@ public class CalibrationTests : Bench
 
         Assert.Single(Regex.Matches(m_strSaved, "Data 3="));
         Assert.EndsWith("[Cal Data]\r\nPointCount=3\r\nData 1=5321;100\r\nData 2=6000;200\r\nData 3=7000;300\r\n", m_strSaved);
+    }
+
+    [Fact]
+    public void Read_reloads_the_points_from_the_eeprom_text()
+    {
+        string strShown = null;
+        OnDialog = dlg =>
+        {
+            Type(dlg, 0, 1, "999");
+            Find<Button>(dlg, "btnCalRead").PerformClick();
+            strShown = Points(dlg);
+        };
+        Setting(0);
+
+        Assert.Equal("1 532.1 100 2 600 200", strShown);
     }
 }
