@@ -202,7 +202,7 @@ public class KSPLIB_245N
     // The Key=Value lines of NAME.dev, or null when the device is gone.
     private static Dictionary<string, string> ReadDevice(string strName)
     {
-        if (!DeviceNames().Contains(strName)) return null;
+        if (Environment.GetEnvironmentVariable("KSPLIB_245N_DEVICES") == null || !File.Exists(DevicePath(strName, ".dev"))) return null;
         Dictionary<string, string> dev = new Dictionary<string, string>();
         foreach (string strLine in File.ReadAllLines(DevicePath(strName, ".dev")))
         {
