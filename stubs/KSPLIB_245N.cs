@@ -52,7 +52,7 @@ public class KSPLIB_245N
     public Int16 NScanDevice(Int16 sOption)
     {
         m_lsFound.Clear();
-        string strFolder = Environment.GetEnvironmentVariable("KSPLIB_245N_DEVICES");
+        string strFolder = DeviceFolder();
         if (strFolder != null && !Directory.Exists(strFolder)) return ERR_FOLDER;
 
         foreach (string strName in DeviceNames())
@@ -184,15 +184,20 @@ public class KSPLIB_245N
 
     #region device files
 
+    private static string DeviceFolder()
+    {
+        return Environment.GetEnvironmentVariable("KSPLIB_245N_DEVICES");
+    }
+
     private static string DevicePath(string strName, string strExtension)
     {
-        return Path.Combine(Environment.GetEnvironmentVariable("KSPLIB_245N_DEVICES"), strName + strExtension);
+        return Path.Combine(DeviceFolder(), strName + strExtension);
     }
 
     private static List<string> DeviceNames()
     {
         List<string> lsNames = new List<string>();
-        string strFolder = Environment.GetEnvironmentVariable("KSPLIB_245N_DEVICES");
+        string strFolder = DeviceFolder();
         if (strFolder == null || !Directory.Exists(strFolder)) return lsNames;
         foreach (string strPath in Directory.GetFiles(strFolder, "*.dev")) lsNames.Add(Path.GetFileNameWithoutExtension(strPath));
         lsNames.Sort(StringComparer.Ordinal);
@@ -202,7 +207,7 @@ public class KSPLIB_245N
     // The Key=Value lines of NAME.dev, or null when the device is gone.
     private static Dictionary<string, string> ReadDevice(string strName)
     {
-        if (Environment.GetEnvironmentVariable("KSPLIB_245N_DEVICES") == null || !File.Exists(DevicePath(strName, ".dev"))) return null;
+        if (DeviceFolder() == null || !File.Exists(DevicePath(strName, ".dev"))) return null;
         Dictionary<string, string> dev = new Dictionary<string, string>();
         foreach (string strLine in File.ReadAllLines(DevicePath(strName, ".dev")))
         {
