@@ -69,6 +69,10 @@ namespace Device_Manager
             // Set scan timer flag
             bScanDevice = true;
 
+            // The window handle is made before the scan starts, so that the scan's grid changes
+            // go through Invoke.
+            CreateHandle();
+
             // Set scan timer
             tmScanTimer.RunWorkerAsync();        
         }
@@ -78,14 +82,12 @@ namespace Device_Manager
         /// </summary>
         public void DevListUpdate()
         {
-            // This method is called from the scan worker, so changes to the grid go through Invoke
-            // when needed.
+            // This method is called from the scan worker, so the whole refresh goes through Invoke
+            // when needed, and the grid is read and built on the UI thread.
             if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(delegate
-                {
-                    dgvDeviceInfo.Rows.Clear();
-                }));
+                Invoke(new MethodInvoker(DevListUpdate));
+                return;
             }
             else
             {
@@ -149,8 +151,7 @@ namespace Device_Manager
                 }
                 else
                 {
-                    // The row is built on the calling thread, and only the Add is marshalled to
-                    // the UI thread.
+                    // The row is built and added on the UI thread.
                     DataGridViewRow dgvRow = new DataGridViewRow();
                     dgvRow.CreateCells(dgvDeviceInfo);
 
@@ -231,13 +232,13 @@ namespace Device_Manager
                 int j = 0;
                 int iRowCount = m_lsDevListInfo.Count;
 
-                // Row i of the grid and entry j of the lists describe the same device, but j only
-                // advances when an entry is kept, because each RemoveAt shifts the later entries
-                // down one place. For example, with three entries where the first is dropped, the
-                // rows read are 0, 1, 2 and the list positions are 0, 0, 1.
+                // The USB flag is read from the lists, not the grid, which belongs to the UI thread.
+                // j only advances when an entry is kept, because each RemoveAt shifts the later
+                // entries down one place. For example, with three entries where the first is
+                // dropped, the list positions read are 0, 0, 1.
                 for (int i = 0; i < iRowCount; i++)
                 {                    
-                    if (dgvDeviceInfo.Rows[i].Cells[2].Value.ToString() == "O")
+                    if (m_lsConnectFlag[j].bUSB)
                     {
                         bool bRet = false;
                         bRet = m_KSPLIB_245N.NCheckConnection(m_lsDevListInfo[j].sChannel);
@@ -437,7 +438,7 @@ namespace Device_Manager
                         }
                         // Network channels are closed once their information has been read. Only
                         // USB channels stay open, which is why the connection check and the close
-                        // on exit look only at rows marked "O" in the USB column.
+                        // on exit look only at devices marked as on USB.
                         m_KSPLIB_245N.NDevClose(DevInfoTmp.sChannel);
                     }
                 }

@@ -170,11 +170,11 @@ namespace Device_Manager
                 DataGridViewRow dr = new DataGridViewRow();
                 dr.CreateCells(gvCalData);
                 dr.Cells[0].Value = (i + 1).ToString();
-                // With "#" digits a zero value renders as empty text and 0.5 as ".5".
-                // btnCalRead_Click uses "#.#" for the wavelength, so 532.14 shows as 532.14 here
+                // A leading "0" keeps a zero value as "0", so Save does not skip its row.
+                // btnCalRead_Click uses "0.#" for the wavelength, so 532.14 shows as 532.14 here
                 // but 532.1 after Read.
-                dr.Cells[1].Value = m_lsCalWL[i].ToString("#.##");
-                dr.Cells[2].Value = m_lsCalPixel[i].ToString("#.##");
+                dr.Cells[1].Value = m_lsCalWL[i].ToString("0.##");
+                dr.Cells[2].Value = m_lsCalPixel[i].ToString("0.##");
                 gvCalData.Rows.Add(dr);
             }
         }
@@ -516,8 +516,8 @@ namespace Device_Manager
                 DataGridViewRow dr = new DataGridViewRow();
                 dr.CreateCells(gvCalData);
                 dr.Cells[0].Value = (i + 1).ToString();
-                dr.Cells[1].Value = m_lsCalWL[i].ToString("#.#");
-                dr.Cells[2].Value = m_lsCalPixel[i].ToString("#.##");
+                dr.Cells[1].Value = m_lsCalWL[i].ToString("0.#");
+                dr.Cells[2].Value = m_lsCalPixel[i].ToString("0.##");
                 gvCalData.Rows.Add(dr);
             }
         }

@@ -66,9 +66,10 @@ public class Bench : IDisposable
         Main.bScanDevice = false;
     }
 
+    /// <summary>Waits for Done, handling the main window's messages as its message loop would.</summary>
     public static void Until(Func<bool> Done)
     {
-        for (int i = 0; i < 100 && !Done(); i++) Thread.Sleep(100);
+        for (int i = 0; i < 100 && !Done(); i++) { Application.DoEvents(); Thread.Sleep(100); }
         Assert.True(Done());
     }
 

@@ -57,6 +57,15 @@ public class CalibrationTests : Bench
     }
 
     [Fact]
+    public void Save_keeps_a_point_at_pixel_zero()
+    {
+        Main.m_lsstrEEPROM[0] = Cal.Replace("5321;100", "5321;0");
+        Save(dlg => { });
+
+        Assert.EndsWith("[Cal Data]\r\nPointCount=2\r\nData 1=5321;0\r\nData 2=6000;200\r\n", m_strSaved);
+    }
+
+    [Fact]
     public void A_second_save_replaces_the_whole_section_of_the_first()
     {
         Save(dlg => Find<DataGridView>(dlg, "gvCalData").Rows.Add("3", "700", "300"), 2);
