@@ -186,17 +186,7 @@ namespace Device_Manager
 
                     dgvRow.Cells[6].Value = "Setting";
 
-                    if (InvokeRequired)
-                    {
-                        Invoke(new MethodInvoker(delegate
-                        {
-                            dgvDeviceInfo.Rows.Add(dgvRow);
-                        }));
-                    }
-                    else
-                    {
-                        dgvDeviceInfo.Rows.Add(dgvRow);
-                    }
+                    dgvDeviceInfo.Rows.Add(dgvRow);
                 }
             }
         }
