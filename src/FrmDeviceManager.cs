@@ -9,7 +9,7 @@ namespace Device_Manager
     public partial class FrmDeviceManager : Form
     {
         public KSPLIB_245N m_KSPLIB_245N;
-        public KSPLIB_245N._DeviceList[] m_DevistList;
+        public KSPLIB_245N._DeviceList[] m_DeviceList;
         /// <summary>
         /// m_lsDevListInfo, m_lsstrEEPROM and m_lsConnectFlag are parallel lists, and index i in
         /// each refers to the same device. Every add and remove must touch all three, or later
@@ -275,8 +275,8 @@ namespace Device_Manager
             }
 
             // USB - 탐색된 각 장비 정보 읽기
-            m_DevistList = new KSPLIB_245N._DeviceList[sNoDev];
-            iErrorCode = m_KSPLIB_245N.NGetDeviceList(m_DevistList);
+            m_DeviceList = new KSPLIB_245N._DeviceList[sNoDev];
+            iErrorCode = m_KSPLIB_245N.NGetDeviceList(m_DeviceList);
             if (iErrorCode < 0)
             {
                 String strErrorDescription = "Error Function: NGetDeviceList().error = " + iErrorCode.ToString() + " : " + m_KSPLIB_245N.NGetErrorString(iErrorCode);
@@ -293,10 +293,10 @@ namespace Device_Manager
             {
                 // Interface type 0 connects by COM port, and any other type connects by IP
                 // address.
-                if (m_DevistList[i].sInterfaceType == 0)
-                    sDevice = m_KSPLIB_245N.NConnect(m_DevistList[i].sInterfaceType, m_DevistList[i].strCOM);
+                if (m_DeviceList[i].sInterfaceType == 0)
+                    sDevice = m_KSPLIB_245N.NConnect(m_DeviceList[i].sInterfaceType, m_DeviceList[i].strCOM);
                 else
-                    sDevice = m_KSPLIB_245N.NConnect(m_DevistList[i].sInterfaceType, m_DevistList[i].strIPAddr);
+                    sDevice = m_KSPLIB_245N.NConnect(m_DeviceList[i].sInterfaceType, m_DeviceList[i].strIPAddr);
                 
                 if (sDevice < 0)
                 {

@@ -53,13 +53,13 @@ public class ScanTests : Bench
     {
         Plug("a", UsbEth);
         Start(1);
-        KSPLIB_245N._DeviceList[] listed = Main.m_DevistList;
+        KSPLIB_245N._DeviceList[] listed = Main.m_DeviceList;
 
         System.Environment.SetEnvironmentVariable("KSPLIB_245N_DEVICES", Path.Combine(Folder, "missing"));
         Assert.Equal(-1, Main.ScanDevice());
 
         Assert.Equal(new[] { "Error Function: NScanDevice().error = -1 : The device folder does not exist." }, Messages);
-        Assert.Same(listed, Main.m_DevistList);
+        Assert.Same(listed, Main.m_DeviceList);
     }
 
     [Fact]
