@@ -14,7 +14,7 @@ namespace Device_Manager
         public string strIP;
         public string strSubnet;
         public string strGateway;
-        private System.Windows.Forms.TextBox txtEEROM;
+        private System.Windows.Forms.TextBox txtEEPROM;
        
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.RadioButton rbStatic;
@@ -68,7 +68,7 @@ namespace Device_Manager
         /// </summary>
         private void InitializeComponent()
         {
-            this.txtEEROM = new System.Windows.Forms.TextBox();
+            this.txtEEPROM = new System.Windows.Forms.TextBox();
             this.btnWrite = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.ipGateWay = new DevComponents.Editors.IpAddressInput();
@@ -104,14 +104,14 @@ namespace Device_Manager
             this.tabPage2.SuspendLayout();
             this.SuspendLayout();
             // 
-            // txtEEROM
+            // txtEEPROM
             // 
-            this.txtEEROM.Location = new System.Drawing.Point(0, 2);
-            this.txtEEROM.Multiline = true;
-            this.txtEEROM.Name = "txtEEROM";
-            this.txtEEROM.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtEEROM.Size = new System.Drawing.Size(271, 212);
-            this.txtEEROM.TabIndex = 35;
+            this.txtEEPROM.Location = new System.Drawing.Point(0, 2);
+            this.txtEEPROM.Multiline = true;
+            this.txtEEPROM.Name = "txtEEPROM";
+            this.txtEEPROM.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtEEPROM.Size = new System.Drawing.Size(271, 212);
+            this.txtEEPROM.TabIndex = 35;
             // 
             // btnWrite
             // 
@@ -360,7 +360,7 @@ namespace Device_Manager
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.btnWrite);
-            this.tabPage2.Controls.Add(this.txtEEROM);
+            this.tabPage2.Controls.Add(this.txtEEPROM);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);

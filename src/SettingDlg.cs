@@ -65,10 +65,10 @@ namespace Device_Manager
 
             tabControl1.SelectedIndex = 1;
             btnWrite.Visible = false;
-            txtEEROM.ReadOnly = true;
+            txtEEPROM.ReadOnly = true;
             txtMacAdd.ReadOnly = true;
 
-            // Removing the EEPROM page hides the raw text and its Write button. txtEEROM is still
+            // Removing the EEPROM page hides the raw text and its Write button. txtEEPROM is still
             // refreshed by btnCalSave_Click.
             tabControl1.TabPages.RemoveAt(1);
 
@@ -132,7 +132,7 @@ namespace Device_Manager
 
         public void DeviceInfoDisplay()
         {
-            txtEEROM.Text = strEEPROM;
+            txtEEPROM.Text = strEEPROM;
 
             // Any exception from setting the address values is ignored, so a null or malformed
             // address leaves the fields as they were and the dialog still opens.
@@ -437,7 +437,7 @@ namespace Device_Manager
             Int16 Result;
             Int16 lChannel = TempDevInfo.sChannel;
 
-            Result = MDIMain.m_KSPLIB_245N.spNusbSetROM(txtEEROM.Text, lChannel);
+            Result = MDIMain.m_KSPLIB_245N.spNusbSetROM(txtEEPROM.Text, lChannel);
 
             if (Result < 0)
             {
@@ -447,7 +447,7 @@ namespace Device_Manager
             else
             {
                 // ROM情報の更新
-                strEEPROM = txtEEROM.Text;
+                strEEPROM = txtEEPROM.Text;
 
                 // Both the local and the main window's copy of the EEPROM text change only after a
                 // successful write.
@@ -595,7 +595,7 @@ namespace Device_Manager
             }
             else
             {
-                txtEEROM.Text = strSettingInfo;
+                txtEEPROM.Text = strSettingInfo;
                 // ROM情報の更新
                 MDIMain.m_lsstrEEPROM.RemoveAt(iSeldgvIndex);
                 MDIMain.m_lsstrEEPROM.Insert(iSeldgvIndex, strEEPROM);
