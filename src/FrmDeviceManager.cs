@@ -351,12 +351,12 @@ namespace Device_Manager
                         }
                         else // 장비 최초 리스트에 추가
                         {                                
-                            StringBuilder strBuilEEPROM = new StringBuilder(1024);
+                            StringBuilder strBuildEEPROM = new StringBuilder(1024);
                             ConnectFlag FlagTmp;
                             FlagTmp.bETH = false;
                             FlagTmp.bUSB = true;
 
-                            iErrorCode = m_KSPLIB_245N.NGetEEPROM(strBuilEEPROM, DevInfoTmp.sChannel);
+                            iErrorCode = m_KSPLIB_245N.NGetEEPROM(strBuildEEPROM, DevInfoTmp.sChannel);
                             if (iErrorCode < 0 && iErrorCode != -113)
                             {
                                 String strErrorDescription = "Error Function: NGetEEPROM().error = " + iErrorCode.ToString() + " : " + m_KSPLIB_245N.NGetErrorString(iErrorCode);
@@ -366,7 +366,7 @@ namespace Device_Manager
                             else
                             {
                                 m_lsConnectFlag.Add(FlagTmp);
-                                m_lsstrEEPROM.Add(strBuilEEPROM.ToString());
+                                m_lsstrEEPROM.Add(strBuildEEPROM.ToString());
                                 m_lsDevListInfo.Add(DevInfoTmp);
                             }
                         }
@@ -406,12 +406,12 @@ namespace Device_Manager
                         }
                         else // 장비 최초 리스트에 추가
                         {                                
-                            StringBuilder strBuilEEPROM = new StringBuilder(1024);
+                            StringBuilder strBuildEEPROM = new StringBuilder(1024);
                             ConnectFlag FlagTmp;
                             FlagTmp.bETH = true;
                             FlagTmp.bUSB = false;
                             
-                            iErrorCode = m_KSPLIB_245N.NGetEEPROM(strBuilEEPROM, DevInfoTmp.sChannel);
+                            iErrorCode = m_KSPLIB_245N.NGetEEPROM(strBuildEEPROM, DevInfoTmp.sChannel);
                             // Unlike the USB path, -113 is not accepted here. The channel is
                             // closed and the loop continues, which also skips the NDevClose below.
                             if (iErrorCode < 0)
@@ -424,7 +424,7 @@ namespace Device_Manager
 
                             m_lsConnectFlag.Add(FlagTmp);
                             m_lsDevListInfo.Add(DevInfoTmp);
-                            m_lsstrEEPROM.Add(strBuilEEPROM.ToString());
+                            m_lsstrEEPROM.Add(strBuildEEPROM.ToString());
                         }
                         // Network channels are closed once their information has been read. Only
                         // USB channels stay open, which is why the connection check and the close

@@ -189,9 +189,9 @@ namespace Device_Manager
             Int16 lChannel = TempDevInfo.sChannel;
 
             // Applying always ends in a device reset, so the user confirms first.
-            DialogResult dlgEvet = MessageBox.Show("After applying the settings, the device will reboot. Do you want to proceed?", "Message", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+            DialogResult dlgResult = MessageBox.Show("After applying the settings, the device will reboot. Do you want to proceed?", "Message", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
-            if (dlgEvet != DialogResult.OK) return;
+            if (dlgResult != DialogResult.OK) return;
 
             if (rbDHCP.Checked)
             {
@@ -560,9 +560,9 @@ namespace Device_Manager
                 // PointCount is the number of rows actually written.
                 if (Convert.ToString(gvCalData.Rows[i].Cells[0].Value) != "" && Convert.ToString(gvCalData.Rows[i].Cells[1].Value) != "" && Convert.ToString(gvCalData.Rows[i].Cells[2].Value) != "")
                 {
-                    double sValue = Double.Parse(gvCalData.Rows[i].Cells[1].Value.ToString());
+                    double dValue = Double.Parse(gvCalData.Rows[i].Cells[1].Value.ToString());
                     // The wavelength is stored back in tenths: 532.1 is written as 5321.
-                    strTemp += "Data " + gvCalData.Rows[i].Cells[0].Value.ToString() + "=" + (sValue * 10.0).ToString() + ";" + gvCalData.Rows[i].Cells[2].Value + "\r\n";
+                    strTemp += "Data " + gvCalData.Rows[i].Cells[0].Value.ToString() + "=" + (dValue * 10.0).ToString() + ";" + gvCalData.Rows[i].Cells[2].Value + "\r\n";
                     iCount++;
                 }
             }
