@@ -199,7 +199,7 @@ namespace Device_Manager
                 // rescanned while a row index is in use.
                 if (bScanDevice)
                 {
-                    Int16 iRet = ScanDevice();                    
+                    ScanDevice();
                 }
                 // Scans happen about every 10 s. A stop request is noticed only after the current
                 // sleep ends, so it can take up to 10 s.

@@ -40,12 +40,10 @@ namespace Device_Manager
             #region IP/Subnet/Gateway 取得
 
             // IP/Subnet/Gateway アドレスを表示します。
-    	    Int16 Result;
-
             if (TempDevInfo.sNetMode == 0)
-                Result = MDIMain.m_KSPLIB_245N.spNusbGetIPInfo(strBuild, TempDevInfo.sChannel);
+                MDIMain.m_KSPLIB_245N.spNusbGetIPInfo(strBuild, TempDevInfo.sChannel);
             else if (TempDevInfo.sNetMode == 1)
-                Result = MDIMain.m_KSPLIB_245N.spNusbGetStaticIPInfo(strBuild, TempDevInfo.sChannel);
+                MDIMain.m_KSPLIB_245N.spNusbGetStaticIPInfo(strBuild, TempDevInfo.sChannel);
 
             if (strBuild.ToString() != "")
             {
@@ -223,8 +221,8 @@ namespace Device_Manager
                     // check; the gateway is passed as typed.
                     for (int i = 0; i < 4; i++)
                     {
-                        Int32 temp = Int32.Parse(ip[i]);
-                        Int32 temp2 = Int32.Parse(subnet[i]);
+                        Int32.Parse(ip[i]);
+                        Int32.Parse(subnet[i]);
                     }
                 }
                 catch
@@ -323,7 +321,6 @@ namespace Device_Manager
 
         private void rbDHCP_Click(object sender, EventArgs e)
         {
-            Int16 Result;
             StringBuilder strBuild = new StringBuilder(250);
             
             rbDHCP.Checked = true;
@@ -335,7 +332,7 @@ namespace Device_Manager
             #region IP/Subnet/Gateway 取得
 
             // IP/Subnet/Gateway アドレスを表示します。
-            Result = MDIMain.m_KSPLIB_245N.spNusbGetIPInfo(strBuild, TempDevInfo.sChannel);
+            MDIMain.m_KSPLIB_245N.spNusbGetIPInfo(strBuild, TempDevInfo.sChannel);
 
 
             if (strBuild.ToString() != "")
@@ -424,7 +421,7 @@ namespace Device_Manager
             try
             { 
                 // 数値でない場合は、エラー
-                Double dTemp = Double.Parse(strTemp);
+                Double.Parse(strTemp);
             }
             catch
             {
